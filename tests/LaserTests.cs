@@ -1,4 +1,3 @@
-using LaserApplication;
 using Xunit;
 
 namespace LaserApplication.Tests
